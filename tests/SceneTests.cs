@@ -1,0 +1,75 @@
+using System;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+// The engine's state is static: no two tests run at once, and each loads the example's scene anew
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public class SceneTests {
+	Scene scene = new Scene();
+	
+	public SceneTests () {
+		scene.Start();
+	}
+	
+	[Fact]
+	public void ContentPagesStepThroughTheTopicsAndHideThePanelOnPhasesVisual ()
+	{
+		Assert.Equal("Lunar Phase", TextOf("titleText"));
+		Assert.StartsWith("The lunar phase or phase of the moon", TextOf("contentText"));
+		scene.Command("next");
+		Assert.Equal("The Calendar", TextOf("titleText"));
+		Assert.StartsWith("The average calendrical month", TextOf("contentText"));
+		scene.Command("next");
+		Assert.Equal("Phases Visual", TextOf("titleText"));
+		Assert.Null(GameObject.FindWithTag("contentTextPanel"));
+		Assert.Null(GameObject.FindWithTag("contentBackground"));
+		scene.Command("last");
+		Assert.Equal("Misconceptions", TextOf("titleText"));
+		Assert.StartsWith("It might be expected", TextOf("contentText"));
+		Assert.NotNull(GameObject.FindWithTag("contentTextPanel"));
+		Assert.NotNull(GameObject.FindWithTag("contentBackground"));
+		scene.Command("next");
+		Assert.Equal("Misconceptions", TextOf("titleText"));
+		scene.Command("first");
+		Assert.Equal("Lunar Phase", TextOf("titleText"));
+		scene.Command("previous");
+		Assert.Equal("Lunar Phase", TextOf("titleText"));
+	}
+	
+	[Fact]
+	public void MoonOrbitsTheOriginAndEarthSpins ()
+	{
+		scene.Command("wait 0.1");
+		Assert.Equal(-2.4, MoonAngle(), 0.01);
+		Assert.Equal(72, GameObject.FindWithTag("earth").transform.eulerAngles.y, 0.01);
+	}
+	
+	[Fact]
+	public void SpeedPausesAndResumesMoonAndEarth ()
+	{
+		scene.Command("speed");
+		Assert.Equal(">", TextOf("speedToggle"));
+		scene.Command("wait 0.1");
+		Assert.Equal(0, MoonAngle(), 0.01);
+		Assert.Equal(0, GameObject.FindWithTag("earth").transform.eulerAngles.y, 0.01);
+		scene.Command("speed");
+		Assert.Equal("||", TextOf("speedToggle"));
+		scene.Command("wait 0.1");
+		Assert.Equal(-2.4, MoonAngle(), 0.01);
+		Assert.Equal(72, GameObject.FindWithTag("earth").transform.eulerAngles.y, 0.01);
+	}
+	
+	static string TextOf (string tag)
+	{
+		return ((Text)GameObject.FindWithTag(tag).GetComponent(typeof(Text))).text;
+	}
+	
+	// Degrees about the up axis from where the Moon starts, on the x axis
+	static double MoonAngle ()
+	{
+		Vector3 position = GameObject.FindWithTag("moon").transform.position;
+		return Math.Atan2(-position.z, position.x) * 180 / Math.PI;
+	}
+}
