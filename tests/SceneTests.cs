@@ -61,6 +61,19 @@ public class SceneTests {
 		Assert.Equal(72, GameObject.FindWithTag("earth").transform.eulerAngles.y, 0.01);
 	}
 	
+	[Fact]
+	public void ViewSwitchesBetweenTheTopDownAndMoonFaceCameras ()
+	{
+		scene.Command("view");
+		Assert.Equal("face view", TextOf("viewToggle"));
+		Assert.False(GameObject.FindWithTag("topDown").camera.enabled);
+		Assert.True(GameObject.FindWithTag("moonFace").camera.enabled);
+		scene.Command("view");
+		Assert.Equal("top view", TextOf("viewToggle"));
+		Assert.True(GameObject.FindWithTag("topDown").camera.enabled);
+		Assert.False(GameObject.FindWithTag("moonFace").camera.enabled);
+	}
+	
 	static string TextOf (string tag)
 	{
 		return ((Text)GameObject.FindWithTag(tag).GetComponent(typeof(Text))).text;

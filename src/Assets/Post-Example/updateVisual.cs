@@ -24,7 +24,7 @@ public class updateVisual : MonoBehaviour {
 		selectedTopDown = true;
 		selectedPlay = true;
 		
-		currentCamera = moonFace;
+		currentCamera = topDown;
 	}
 	
 	public void toggleView()
