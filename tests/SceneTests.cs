@@ -42,8 +42,7 @@ public class SceneTests {
 	public void MoonOrbitsTheOriginAndEarthSpins ()
 	{
 		scene.Command("wait 0.1");
-		Assert.Equal(-2.4, MoonAngle(), 0.01);
-		Assert.Equal(72, GameObject.FindWithTag("earth").transform.eulerAngles.y, 0.01);
+		AssertTurned(-2.4, 72);
 	}
 	
 	[Fact]
@@ -52,13 +51,11 @@ public class SceneTests {
 		scene.Command("speed");
 		Assert.Equal(">", TextOf("speedToggle"));
 		scene.Command("wait 0.1");
-		Assert.Equal(0, MoonAngle(), 0.01);
-		Assert.Equal(0, GameObject.FindWithTag("earth").transform.eulerAngles.y, 0.01);
+		AssertTurned(0, 0);
 		scene.Command("speed");
 		Assert.Equal("||", TextOf("speedToggle"));
 		scene.Command("wait 0.1");
-		Assert.Equal(-2.4, MoonAngle(), 0.01);
-		Assert.Equal(72, GameObject.FindWithTag("earth").transform.eulerAngles.y, 0.01);
+		AssertTurned(-2.4, 72);
 	}
 	
 	[Fact]
@@ -77,6 +74,13 @@ public class SceneTests {
 	static string TextOf (string tag)
 	{
 		return ((Text)GameObject.FindWithTag(tag).GetComponent(typeof(Text))).text;
+	}
+	
+	// The Moon's turn about the origin and the Earth's about its own axis, in degrees
+	static void AssertTurned (double moonDegrees, double earthDegrees)
+	{
+		Assert.Equal(moonDegrees, MoonAngle(), 0.01);
+		Assert.Equal(earthDegrees, GameObject.FindWithTag("earth").transform.eulerAngles.y, 0.01);
 	}
 	
 	// Degrees about the up axis from where the Moon starts, on the x axis
