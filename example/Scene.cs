@@ -102,7 +102,7 @@ public class Scene {
 			method.Invoke(script, null);
 	}
 	
-	static string TextOf (string tag)
+	public static string TextOf (string tag)
 	{
 		return ((Text)GameObject.FindWithTag(tag).GetComponent(typeof(Text))).text;
 	}

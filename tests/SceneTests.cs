@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityEngine.UI;
 using Xunit;
 
 // The engine's state is static: no two tests run at once, and each loads the example's scene anew
@@ -16,26 +15,26 @@ public class SceneTests {
 	[Fact]
 	public void ContentPagesStepThroughTheTopicsAndHideThePanelOnPhasesVisual ()
 	{
-		Assert.Equal("Lunar Phase", TextOf("titleText"));
-		Assert.StartsWith("The lunar phase or phase of the moon", TextOf("contentText"));
+		Assert.Equal("Lunar Phase", Scene.TextOf("titleText"));
+		Assert.StartsWith("The lunar phase or phase of the moon", Scene.TextOf("contentText"));
 		scene.Command("next");
-		Assert.Equal("The Calendar", TextOf("titleText"));
-		Assert.StartsWith("The average calendrical month", TextOf("contentText"));
+		Assert.Equal("The Calendar", Scene.TextOf("titleText"));
+		Assert.StartsWith("The average calendrical month", Scene.TextOf("contentText"));
 		scene.Command("next");
-		Assert.Equal("Phases Visual", TextOf("titleText"));
+		Assert.Equal("Phases Visual", Scene.TextOf("titleText"));
 		Assert.Null(GameObject.FindWithTag("contentTextPanel"));
 		Assert.Null(GameObject.FindWithTag("contentBackground"));
 		scene.Command("last");
-		Assert.Equal("Misconceptions", TextOf("titleText"));
-		Assert.StartsWith("It might be expected", TextOf("contentText"));
+		Assert.Equal("Misconceptions", Scene.TextOf("titleText"));
+		Assert.StartsWith("It might be expected", Scene.TextOf("contentText"));
 		Assert.NotNull(GameObject.FindWithTag("contentTextPanel"));
 		Assert.NotNull(GameObject.FindWithTag("contentBackground"));
 		scene.Command("next");
-		Assert.Equal("Misconceptions", TextOf("titleText"));
+		Assert.Equal("Misconceptions", Scene.TextOf("titleText"));
 		scene.Command("first");
-		Assert.Equal("Lunar Phase", TextOf("titleText"));
+		Assert.Equal("Lunar Phase", Scene.TextOf("titleText"));
 		scene.Command("previous");
-		Assert.Equal("Lunar Phase", TextOf("titleText"));
+		Assert.Equal("Lunar Phase", Scene.TextOf("titleText"));
 	}
 	
 	[Fact]
@@ -49,11 +48,11 @@ public class SceneTests {
 	public void SpeedPausesAndResumesMoonAndEarth ()
 	{
 		scene.Command("speed");
-		Assert.Equal(">", TextOf("speedToggle"));
+		Assert.Equal(">", Scene.TextOf("speedToggle"));
 		scene.Command("wait 0.1");
 		AssertTurned(0, 0);
 		scene.Command("speed");
-		Assert.Equal("||", TextOf("speedToggle"));
+		Assert.Equal("||", Scene.TextOf("speedToggle"));
 		scene.Command("wait 0.1");
 		AssertTurned(-2.4, 72);
 	}
@@ -62,18 +61,13 @@ public class SceneTests {
 	public void ViewSwitchesBetweenTheTopDownAndMoonFaceCameras ()
 	{
 		scene.Command("view");
-		Assert.Equal("face view", TextOf("viewToggle"));
+		Assert.Equal("face view", Scene.TextOf("viewToggle"));
 		Assert.False(GameObject.FindWithTag("topDown").camera.enabled);
 		Assert.True(GameObject.FindWithTag("moonFace").camera.enabled);
 		scene.Command("view");
-		Assert.Equal("top view", TextOf("viewToggle"));
+		Assert.Equal("top view", Scene.TextOf("viewToggle"));
 		Assert.True(GameObject.FindWithTag("topDown").camera.enabled);
 		Assert.False(GameObject.FindWithTag("moonFace").camera.enabled);
-	}
-	
-	static string TextOf (string tag)
-	{
-		return ((Text)GameObject.FindWithTag(tag).GetComponent(typeof(Text))).text;
 	}
 	
 	// The Moon's turn about the origin and the Earth's about its own axis, in degrees
