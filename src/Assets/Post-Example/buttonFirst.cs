@@ -4,8 +4,8 @@ public class buttonFirst : MonoBehaviour {
 	
 	void OnMouseDown () {
 		GameObject tempObject = GameObject.FindWithTag ("contentCanvas");
-		contentList newObject = (contentList)tempObject.GetComponent(typeof(contentList));
+		contentList contentObject = (contentList)tempObject.GetComponent(typeof(contentList));
 		
-		newObject.gotoAndStop(1);
+		contentObject.gotoAndStop(1);
 	}
 }

@@ -4,8 +4,8 @@ public class buttonLast : MonoBehaviour {
 	
 	void OnMouseDown () {
 		GameObject tempObject = GameObject.FindWithTag ("contentCanvas");
-		contentList newObject = (contentList)tempObject.GetComponent(typeof(contentList));
-		int tempHash = newObject.lastHash;
-		newObject.gotoAndStop(tempHash);
+		contentList contentObject = (contentList)tempObject.GetComponent(typeof(contentList));
+		int tempHash = contentObject.lastHash;
+		contentObject.gotoAndStop(tempHash);
 	}
 }

@@ -4,8 +4,8 @@ public class buttonPrevious : MonoBehaviour {
 	
 	void OnMouseDown () {
 		GameObject tempObject = GameObject.FindWithTag ("contentCanvas");
-		contentList newObject = (contentList)tempObject.GetComponent(typeof(contentList));
+		contentList contentObject = (contentList)tempObject.GetComponent(typeof(contentList));
 		
-		newObject.previousContent();
+		contentObject.previousContent();
 	}
 }

@@ -4,7 +4,7 @@ public class speedToggleButton : MonoBehaviour {
 	void OnMouseDown () {
 		
 		GameObject tempObject = GameObject.FindWithTag ("visPanel");
-		updateVisual newObject = (updateVisual)tempObject.GetComponent(typeof(updateVisual));
-		newObject.toggleSpeed();
+		updateVisual visualObject = (updateVisual)tempObject.GetComponent(typeof(updateVisual));
+		visualObject.toggleSpeed();
 	}
 }
