@@ -6,6 +6,6 @@ public class buttonFirst : MonoBehaviour {
 		GameObject tempObject = GameObject.FindWithTag ("contentCanvas");
 		contentList contentObject = (contentList)tempObject.GetComponent(typeof(contentList));
 		
-		contentObject.gotoAndStop(1);
+		contentObject.gotoAndStop(contentObject.firstHash);
 	}
 }

@@ -87,7 +87,7 @@ public class contentList : MonoBehaviour {
 	
 	public void previousContent()
 	{
-		if (contentIndex > 1)
+		if (contentIndex > firstHash)
 		{
 			gotoAndStop(contentIndex - 1);
 		}
